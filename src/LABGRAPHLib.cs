@@ -62,6 +62,48 @@ namespace LABGRAPHLib {
             System.GC.SuppressFinalize(this);
         }
     }
+
+    /// <summary>
+    /// The teardown that Dispose runs: every sink is unadvised by its cookie and the connection
+    /// point is released. Where Init never ran there is no connection point and nothing to undo.
+    /// </summary>
+    internal sealed partial class _DLabGraphEvents_EventProvider {
+        public void Finalize() {
+            if (m_ConnectionPoint == null) {
+                return;
+            }
+            foreach (_DLabGraphEvents_SinkHelper sink in m_aEventSinkHelpers) {
+                m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+            }
+            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+        }
+    }
+
+    /// <summary>
+    /// The control's event dispinterface, whose IID Init builds from bytes. It declares no events.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.GuidAttribute("EC370B69-BE70-11D1-AC2E-444553540000")]
+    public interface _DLabGraphEvents {
+    }
+
+    /// <summary>
+    /// The .NET side of _DLabGraphEvents; the runtime reaches its connection point through the
+    /// provider named here.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DLabGraphEvents), typeof(_DLabGraphEvents_EventProvider))]
+    public interface _DLabGraphEvents_Event {
+    }
+
+    /// <summary>
+    /// The control's coclass interface: new LabGraph() creates a LabGraphClass.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("EC370B68-BE70-11D1-AC2E-444553540000")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(LabGraphClass))]
+    public interface LabGraph : _DLabGraph, _DLabGraphEvents_Event {
+    }
     
     
     /// <summary>
