@@ -100,7 +100,8 @@ static char *utf8(const uint16_t *s) {
 static void refl_to_lab(const double *refls, double lab[3]) {
     double y = 0, d = 6.0 / 29;
     for (int i = 0; i < 31; i++)
-        y += refls[i] / 31;
+        y += refls[i];
+    y /= 31;
     lab[0] = 116 * (y > d * d * d ? cbrt(y) : y / (3 * d * d) + 4.0 / 29) - 16;
     lab[1] = lab[2] = 0;
 }
