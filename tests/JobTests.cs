@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using LABGRAPHLib;
 using Xunit;
 
@@ -33,10 +34,7 @@ public class JobTests {
         Assert.True(graph.SetStandardByLab(50, 10, -20));
         graph.GetPoint(graph.AddPointByDeltaLab(1, 2, 3, "Circle", 1, 2), ref L, ref a, ref b);
         Assert.Equal(new[] { 51.0, 12, -17 }, new[] { L, a, b });
-        double[] white = new double[31];
-        for (int i = 0; i < white.Length; i++) {
-            white[i] = 1;
-        }
+        double[] white = Enumerable.Repeat(1.0, 31).ToArray();
         Assert.True(graph.SetStandardByRefl(ref white[0], 2));
         graph.GetPoint(graph.AddPointByDeltaLab(-1, 2, 3, "Circle", 1, 2), ref L, ref a, ref b);
         Assert.Equal(new[] { 99.0, 2, 3 }, new[] { L, a, b });
@@ -47,10 +45,7 @@ public class JobTests {
         LabGraph graph = new LabGraph();
         Assert.Equal(-1, graph.AddPointByDeltaLab(1, 1, 1, "Circle", 1, 2));
         graph.SetStandardByLab(50, 0, 0);
-        double[] grey = new double[31];
-        for (int i = 0; i < grey.Length; i++) {
-            grey[i] = 0.5;
-        }
+        double[] grey = Enumerable.Repeat(0.5, 31).ToArray();
         Assert.Equal(0, graph.AddPointByLab(30, -4, 8, "Circle", 1, 2));
         Assert.Equal(1, graph.AddPointByRefl(ref grey[0], 2, "Cross", 1, 2));
         Assert.Equal(2, graph.AddPointByDeltaLab(1, 2, 3, "Circle", 1, 2));
