@@ -114,7 +114,7 @@ namespace LABGRAPHLib {
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("LABGRAPHLib._DLabGraphEvents\0\0")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
     [System.Runtime.InteropServices.GuidAttribute("EC370B6A-BE70-11D1-AC2E-444553540000")]
     public class LabGraphClass : _DLabGraph, LabGraph, _DLabGraphEvents_Event {
         
@@ -253,7 +253,7 @@ namespace LABGRAPHLib {
     /// </summary>
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4112)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("EC370B68-BE70-11D1-AC2E-444553540000")]
     public interface _DLabGraph {
         
