@@ -30,16 +30,14 @@ namespace LABGRAPHLib {
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
             // The connection point is looked up by the IID of the event interface given in these
             // bytes. If the IID does not match what the control advertises, FindConnectionPoint
             // fails and no events can be received.
             System.Guid g = new System.Guid(new byte[] {105, 11, 55, 236, 112, 190, 209, 17, 172, 46, 68, 69, 83, 84, 0, 0});
             // The ComTypes declaration of FindConnectionPoint does not preserve signatures, so a
             // failing HRESULT such as CONNECT_E_NOCONNECTION is thrown as a COMException here. It
-            // does not come back as a null pConnectionPoint.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            // does not come back as a null connection point.
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             // The sink list is created only after the connection point is found. If the lookup
             // throws, the list stays null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
