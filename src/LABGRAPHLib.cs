@@ -24,7 +24,7 @@ namespace LABGRAPHLib {
         }
     }
 
-    internal sealed partial class _DLabGraphEvents_EventProvider : _DLabGraphEvents_Event, System.IDisposable {
+    internal sealed class _DLabGraphEvents_EventProvider : _DLabGraphEvents_Event, System.IDisposable {
         private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
         private System.Collections.ArrayList m_aEventSinkHelpers;
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
@@ -59,13 +59,11 @@ namespace LABGRAPHLib {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
-    }
 
-    /// <summary>
-    /// The teardown that Dispose runs: every sink is unadvised by its cookie and the connection
-    /// point is released. Where Init never ran there is no connection point and nothing to undo.
-    /// </summary>
-    internal sealed partial class _DLabGraphEvents_EventProvider {
+        /// <summary>
+        /// The teardown that Dispose runs: every sink is unadvised by its cookie and the connection
+        /// point is released. Where Init never ran there is no connection point and nothing to undo.
+        /// </summary>
         public void Finalize() {
             if (m_ConnectionPoint == null) {
                 return;
