@@ -48,7 +48,7 @@ namespace LABGRAPHLib {
         /// not implement IConnectionPointContainer. No connection point is queried until Init runs.
         /// </summary>
         public _DLabGraphEvents_EventProvider(object pUnk) {
-            m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pUnk));
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pUnk;
         }
 
         /// <summary>
