@@ -3,7 +3,7 @@ using System.Linq;
 using LABGRAPHLib;
 using Xunit;
 
-// One test a job of ../shared/jobs.md, run on the stand-in control in stubs/.
+// One test for each job of the library, run on the stand-in control in stubs/.
 public class JobTests {
     // The stand-in takes hDC as a file descriptor and writes the graph to it as text.
     static bool Render(LabGraph graph, int right, out string text) {
